@@ -75,8 +75,8 @@ public class MOXIReceiverPlugin : ModuleRules
 			PublicAdditionalLibraries.Add(Path.Combine(MOXISDKLibPath, "IOS", "x64", "libMOXIReceiverSDK.a"));
 		}
 
-		// Apple platforms
-		if (Target.Platform.IsInGroup(UnrealPlatformGroup.Apple))
+		// Mac
+		if (Target.Platform == UnrealTargetPlatform.Mac)
 		{
 			PrivateDefinitions.Add("MOXI_PLATFORM_IOS=1");
 			PublicAdditionalLibraries.Add(Path.Combine(MOXISDKLibPath, "Mac", "libMOXIReceiverSDK.a"));

@@ -7,7 +7,7 @@ namespace UnrealBuildTool
 {
 	public enum UnrealTargetPlatform { Win64, Mac, IOS, Android }
 
-	public enum UnrealPlatformGroup { Windows, IOS, Apple, Android }
+	public enum UnrealPlatformGroup { Windows, IOS, Android }
 
 	public enum TargetType { Game, Editor }
 
@@ -23,7 +23,6 @@ namespace UnrealBuildTool
 			{
 				UnrealPlatformGroup.Windows => Platform == UnrealTargetPlatform.Win64,
 				UnrealPlatformGroup.IOS => Platform == UnrealTargetPlatform.IOS,
-				UnrealPlatformGroup.Apple => Platform == UnrealTargetPlatform.Mac || Platform == UnrealTargetPlatform.IOS,
 				UnrealPlatformGroup.Android => Platform == UnrealTargetPlatform.Android,
 				_ => false
 			};
