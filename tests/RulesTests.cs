@@ -1,3 +1,5 @@
+using System;
+using System.IO;
 using UnrealBuildTool;
 using Xunit;
 
@@ -14,5 +16,41 @@ public class RulesTests
 		Assert.EndsWith("src/MOXIReceiverPlugin", Plugin.ModuleDirectory);
 		Assert.Contains(Define, Plugin.PrivateDefinitions);
 		Assert.Equal(Libraries, string.Join(" ", Plugin.PublicAdditionalLibraries).Replace(Plugin.ModuleDirectory + "/MOXIReceiverSDK/Lib/", ""));
+	}
+
+	static (int Code, string Output) Run(params string[] Args)
+	{
+		var Output = new StringWriter();
+		Console.SetOut(Output);
+		Console.SetError(Output);
+		return ((int)typeof(TargetInfo).Assembly.EntryPoint.Invoke(null, new object[] { Args }), Output.ToString());
+	}
+
+	[Fact]
+	public void GameTargetOnWin64PrintsItsRulesAndModules()
+	{
+		var (Code, Output) = Run("UnrealMOXIReceiver", "Win64");
+		Assert.Equal(0, Code);
+		Assert.Contains("Type = Game", Output);
+		Assert.Contains("bPrecompile = True", Output);
+		Assert.Contains("PublicDependencyModuleNames = Core CoreUObject Engine InputCore", Output);
+		Assert.Contains("/MOXIReceiverSDK/Lib/Windows/2019/MOXIReceiverSDK.lib", Output);
+	}
+
+	[Fact]
+	public void EditorTargetPrintsItsTypeAndModule()
+	{
+		var (Code, Output) = Run("UnrealMOXIReceiverEditor", "Android");
+		Assert.Equal(0, Code);
+		Assert.Contains("Type = Editor", Output);
+		Assert.Contains("\nUnrealMOXIReceiver\n", Output);
+	}
+
+	[Fact]
+	public void UnknownPlatformIsRefused()
+	{
+		var (Code, Output) = Run("UnrealMOXIReceiver", "PS5");
+		Assert.Equal(1, Code);
+		Assert.StartsWith("usage:", Output);
 	}
 }
