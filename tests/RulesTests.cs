@@ -8,7 +8,7 @@ public class RulesTests
 	[Theory]
 	[InlineData(UnrealTargetPlatform.Win64, "MOXI_PLATFORM_WINDOWS=1", "Windows/2019/MOXIReceiverSDK.lib")]
 	[InlineData(UnrealTargetPlatform.IOS, "MOXI_PLATFORM_IOS=1", "IOS/arm64/libMOXIReceiverSDK.a IOS/x64/libMOXIReceiverSDK.a")]
-	[InlineData(UnrealTargetPlatform.Mac, "MOXI_PLATFORM_IOS=1", "Mac/libMOXIReceiverSDK.a")]
+	[InlineData(UnrealTargetPlatform.Mac, "MOXI_PLATFORM_MAC=1", "Mac/libMOXIReceiverSDK.a")]
 	[InlineData(UnrealTargetPlatform.Android, "MOXI_PLATFORM_ANDROID=1", "")]
 	public void PluginDefinesAndLinksItsPlatformsSDK(UnrealTargetPlatform Platform, string Define, string Libraries)
 	{

@@ -78,7 +78,7 @@ public class MOXIReceiverPlugin : ModuleRules
 		// Mac
 		if (Target.Platform == UnrealTargetPlatform.Mac)
 		{
-			PrivateDefinitions.Add("MOXI_PLATFORM_IOS=1");
+			PrivateDefinitions.Add("MOXI_PLATFORM_MAC=1");
 			PublicAdditionalLibraries.Add(Path.Combine(MOXISDKLibPath, "Mac", "libMOXIReceiverSDK.a"));
 		}
 
